@@ -2,6 +2,7 @@ using Microsoft.Win32;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
@@ -937,5 +938,294 @@ namespace App_RelocateJpg {
 
 
         #endregion Function interface
+    }
+
+    public class Form_JpgGrid : System.Windows.Forms.Form
+    {
+        #region Dispose and InitializeComponent
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.TextBox m_textBox_Folder;
+        private System.Windows.Forms.Button m_button_Browse;
+        private System.Windows.Forms.DataGridView m_dataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn m_column_File;
+        private System.Windows.Forms.DataGridViewTextBoxColumn m_column_Date;
+        private System.Windows.Forms.DataGridViewTextBoxColumn m_column_Time;
+        private System.Windows.Forms.DataGridViewTextBoxColumn m_column_Latitude;
+        private System.Windows.Forms.DataGridViewTextBoxColumn m_column_Longitude;
+        private System.Windows.Forms.Button m_button_OneGps;
+        private System.Windows.Forms.Button m_button_FindMore;
+        private System.Windows.Forms.Button m_button_Register;
+        private System.Windows.Forms.Button m_button_Close;
+        private System.Windows.Forms.FolderBrowserDialog m_folderBrowserDialog;
+
+        private Class_NoAdmin m_Class_NoAdmin;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing) {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.m_textBox_Folder = new System.Windows.Forms.TextBox();
+            this.m_button_Browse = new System.Windows.Forms.Button();
+            this.m_dataGridView = new System.Windows.Forms.DataGridView();
+            this.m_column_File = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.m_column_Date = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.m_column_Time = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.m_column_Latitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.m_column_Longitude = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.m_button_OneGps = new System.Windows.Forms.Button();
+            this.m_button_FindMore = new System.Windows.Forms.Button();
+            this.m_button_Register = new System.Windows.Forms.Button();
+            this.m_button_Close = new System.Windows.Forms.Button();
+            this.m_folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dataGridView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox1.Controls.Add(this.m_textBox_Folder);
+            this.groupBox1.Controls.Add(this.m_button_Browse);
+            this.groupBox1.Location = new System.Drawing.Point(12, 12);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(616, 56);
+            this.groupBox1.TabIndex = 10;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Folder";
+            // 
+            // m_textBox_Folder
+            // 
+            this.m_textBox_Folder.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_textBox_Folder.Location = new System.Drawing.Point(15, 21);
+            this.m_textBox_Folder.Name = "m_textBox_Folder";
+            this.m_textBox_Folder.ReadOnly = true;
+            this.m_textBox_Folder.Size = new System.Drawing.Size(505, 20);
+            this.m_textBox_Folder.TabIndex = 20;
+            this.m_textBox_Folder.TabStop = false;
+            // 
+            // m_button_Browse
+            // 
+            this.m_button_Browse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_button_Browse.Location = new System.Drawing.Point(526, 19);
+            this.m_button_Browse.Name = "m_button_Browse";
+            this.m_button_Browse.Size = new System.Drawing.Size(75, 23);
+            this.m_button_Browse.TabIndex = 30;
+            this.m_button_Browse.Text = "Browse";
+            this.m_button_Browse.UseVisualStyleBackColor = true;
+            this.m_button_Browse.Click += new System.EventHandler(this.OnBrowse);
+            // 
+            // m_dataGridView
+            // 
+            this.m_dataGridView.AllowUserToAddRows = false;
+            this.m_dataGridView.AllowUserToDeleteRows = false;
+            this.m_dataGridView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.m_column_File,
+            this.m_column_Date,
+            this.m_column_Time,
+            this.m_column_Latitude,
+            this.m_column_Longitude});
+            this.m_dataGridView.Location = new System.Drawing.Point(12, 75);
+            this.m_dataGridView.MultiSelect = false;
+            this.m_dataGridView.Name = "m_dataGridView";
+            this.m_dataGridView.ReadOnly = true;
+            this.m_dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.m_dataGridView.Size = new System.Drawing.Size(616, 280);
+            this.m_dataGridView.TabIndex = 40;
+            // 
+            // m_column_File
+            // 
+            this.m_column_File.HeaderText = "File";
+            this.m_column_File.Name = "m_column_File";
+            this.m_column_File.ReadOnly = true;
+            this.m_column_File.Width = 180;
+            // 
+            // m_column_Date
+            // 
+            this.m_column_Date.HeaderText = "Date";
+            this.m_column_Date.Name = "m_column_Date";
+            this.m_column_Date.ReadOnly = true;
+            // 
+            // m_column_Time
+            // 
+            this.m_column_Time.HeaderText = "Time";
+            this.m_column_Time.Name = "m_column_Time";
+            this.m_column_Time.ReadOnly = true;
+            // 
+            // m_column_Latitude
+            // 
+            this.m_column_Latitude.HeaderText = "Latitude";
+            this.m_column_Latitude.Name = "m_column_Latitude";
+            this.m_column_Latitude.ReadOnly = true;
+            // 
+            // m_column_Longitude
+            // 
+            this.m_column_Longitude.HeaderText = "Longitude";
+            this.m_column_Longitude.Name = "m_column_Longitude";
+            this.m_column_Longitude.ReadOnly = true;
+            // 
+            // m_button_OneGps
+            // 
+            this.m_button_OneGps.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.m_button_OneGps.Location = new System.Drawing.Point(12, 365);
+            this.m_button_OneGps.Name = "m_button_OneGps";
+            this.m_button_OneGps.Size = new System.Drawing.Size(75, 23);
+            this.m_button_OneGps.TabIndex = 50;
+            this.m_button_OneGps.Text = "One GPS";
+            this.m_button_OneGps.UseVisualStyleBackColor = true;
+            this.m_button_OneGps.Click += new System.EventHandler(this.OnOneGps);
+            // 
+            // m_button_FindMore
+            // 
+            this.m_button_FindMore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.m_button_FindMore.Location = new System.Drawing.Point(93, 365);
+            this.m_button_FindMore.Name = "m_button_FindMore";
+            this.m_button_FindMore.Size = new System.Drawing.Size(75, 23);
+            this.m_button_FindMore.TabIndex = 60;
+            this.m_button_FindMore.Text = "Find More";
+            this.m_button_FindMore.UseVisualStyleBackColor = true;
+            this.m_button_FindMore.Click += new System.EventHandler(this.OnFindMore);
+            // 
+            // m_button_Register
+            // 
+            this.m_button_Register.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.m_button_Register.Location = new System.Drawing.Point(174, 365);
+            this.m_button_Register.Name = "m_button_Register";
+            this.m_button_Register.Size = new System.Drawing.Size(75, 23);
+            this.m_button_Register.TabIndex = 70;
+            this.m_button_Register.Text = "Register";
+            this.m_button_Register.UseVisualStyleBackColor = true;
+            this.m_button_Register.Click += new System.EventHandler(this.OnRegister);
+            // 
+            // m_button_Close
+            // 
+            this.m_button_Close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_button_Close.Location = new System.Drawing.Point(553, 365);
+            this.m_button_Close.Name = "m_button_Close";
+            this.m_button_Close.Size = new System.Drawing.Size(75, 23);
+            this.m_button_Close.TabIndex = 80;
+            this.m_button_Close.Text = "Close";
+            this.m_button_Close.UseVisualStyleBackColor = true;
+            this.m_button_Close.Click += new System.EventHandler(this.OnClose);
+            // 
+            // Form_JpgGrid
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(640, 400);
+            this.Controls.Add(this.m_button_Close);
+            this.Controls.Add(this.m_button_Register);
+            this.Controls.Add(this.m_button_FindMore);
+            this.Controls.Add(this.m_button_OneGps);
+            this.Controls.Add(this.m_dataGridView);
+            this.Controls.Add(this.groupBox1);
+            this.Name = "Form_JpgGrid";
+            this.Text = "Casablanca";
+            this.Load += new System.EventHandler(this.OnLoad);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dataGridView)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+
+        #region Initialize
+        /// <summary>
+        /// constructor
+        /// </summary>
+        public Form_JpgGrid()
+        {
+            InitializeComponent();
+            m_Class_NoAdmin = new Class_NoAdmin("Casablanca");
+        }
+        #endregion
+
+        #region Event callbacks
+        private void OnLoad(object sender, EventArgs e)
+        {
+            this.Text = m_Class_NoAdmin.ProductName;
+
+            string aStartFolder = m_Class_NoAdmin.StartFolder;
+            if (aStartFolder.Length > 0 && Directory.Exists(aStartFolder))
+            {
+                ListFolder(aStartFolder);
+            }
+        }
+
+        private void OnBrowse(object sender, EventArgs e)
+        {
+            if (DialogResult.OK != m_folderBrowserDialog.ShowDialog()) return;
+
+            ListFolder(m_folderBrowserDialog.SelectedPath);
+            m_Class_NoAdmin.StartFolder = m_folderBrowserDialog.SelectedPath;
+        }
+
+        private void OnOneGps(object sender, EventArgs e)
+        {
+            Form_OneGps Form_OneGps = new Form_OneGps();
+            Form_OneGps.Show();
+        }
+
+        private void OnFindMore(object sender, EventArgs e)
+        {
+            if (m_dataGridView.SelectedRows.Count < 1) return;
+
+            Form_SameTimePlace Form_SameTimePlace = new Form_SameTimePlace((Class_JpgGps)m_dataGridView.SelectedRows[0].Tag);
+            Form_SameTimePlace.Show();
+        }
+
+        private void OnRegister(object sender, EventArgs e)
+        {
+            Form_Register Form_Register = new Form_Register(m_Class_NoAdmin);
+            Form_Register.ShowDialog();
+            this.Text = m_Class_NoAdmin.ProductName;
+        }
+
+        private void OnClose(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        #endregion
+
+        #region List Folder
+        // One row for each JPG of the folder that holds GPS data.
+        private void ListFolder(string aFolder)
+        {
+            m_textBox_Folder.Text = aFolder;
+            m_dataGridView.Rows.Clear();
+
+            DirectoryInfo aDirectoryInfo = new DirectoryInfo(aFolder);
+            ListJpgGps(aDirectoryInfo.GetFiles("*.jpg"));
+            ListJpgGps(aDirectoryInfo.GetFiles("*.jpeg"));
+        }
+
+        private void ListJpgGps(FileInfo[] arrJpg)
+        {
+            foreach (FileInfo Jpg in arrJpg)
+            {
+                Class_JpgGps classJpgGps = new Class_JpgGps(Jpg);
+                if (!classJpgGps.FindGps()) continue;
+
+                int rowIndex = m_dataGridView.Rows.Add(Jpg.Name, classJpgGps.DateSort, classJpgGps.TimeSort,
+                                                       classJpgGps.LatitudeSort, classJpgGps.LongitudeSort);
+                m_dataGridView.Rows[rowIndex].Tag = classJpgGps;
+            }
+        }
+        #endregion
     }
 }

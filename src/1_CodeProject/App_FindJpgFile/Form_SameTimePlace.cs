@@ -141,7 +141,7 @@ namespace App_RelocateJpg
                 Class_JpgGps classJpgGps = new Class_JpgGps( Jpg );
                 if (!classJpgGps.FindGps()) continue;
 
-                if (IsWithinTimeRange( classJpgGps.GpsDate, aTimeSpan ))
+                if (m_Class_JpgGps_Center.IsWithinTimeRange( classJpgGps, aTimeSpan ))
                 {
                     m_ArrayList_JpgFiles.Add(Jpg);
                 }
@@ -187,6 +187,35 @@ namespace App_RelocateJpg
 
         void OrganizeFiles()
         {
+            if (m_ArrayList_JpgFiles.Count < 2) return;
+
+            string newFolder = Path.Combine(m_DirectoryInfo.FullName,
+                                            Path.GetFileNameWithoutExtension(m_Class_JpgGps_Center.GpsFile.Name));
+
+            ArrayList arrBeforeAndAfter = new ArrayList();
+            foreach (FileInfo Jpg in m_ArrayList_JpgFiles)
+            {
+                Class_JpgGps classJpgGps = new Class_JpgGps( Jpg );
+                classJpgGps.FindGps();
+
+                string newName = Path.GetFileNameWithoutExtension(Jpg.Name)
+                               + classJpgGps.MakeDateTimeFileSuffix()
+                               + classJpgGps.MakeLatitudeLongitudeSuffix()
+                               + Jpg.Extension;
+                arrBeforeAndAfter.Add(Jpg.FullName + "\t" + Path.Combine(newFolder, newName));
+            }
+
+            Form_FileOrganizePreviewConfirm aForm_FileOrganizePreviewConfirm = new Form_FileOrganizePreviewConfirm(arrBeforeAndAfter);
+            if (DialogResult.Yes != aForm_FileOrganizePreviewConfirm.ShowDialog()) return;
+
+            Directory.CreateDirectory(newFolder);
+            foreach (string strEach in arrBeforeAndAfter)
+            {
+                string[] BeforeAndAfter = strEach.Split('\t');
+                if (File.Exists(BeforeAndAfter[1])) continue;
+
+                File.Move(BeforeAndAfter[0], BeforeAndAfter[1]);
+            }
         }
 
         private void OnClose(object sender, EventArgs e)
