@@ -1191,8 +1191,10 @@ namespace App_RelocateJpg {
 
         private void OnRegister(object sender, EventArgs e)
         {
-            Form_Register Form_Register = new Form_Register(m_Class_NoAdmin);
-            Form_Register.ShowDialog();
+            using (Form_Register Form_Register = new Form_Register(m_Class_NoAdmin))
+            {
+                Form_Register.ShowDialog();
+            }
             this.Text = m_Class_NoAdmin.ProductName;
         }
 

@@ -205,8 +205,10 @@ namespace App_RelocateJpg
                 arrBeforeAndAfter.Add(Jpg.FullName + "\t" + Path.Combine(newFolder, newName));
             }
 
-            Form_FileOrganizePreviewConfirm aForm_FileOrganizePreviewConfirm = new Form_FileOrganizePreviewConfirm(arrBeforeAndAfter);
-            if (DialogResult.Yes != aForm_FileOrganizePreviewConfirm.ShowDialog()) return;
+            using (Form_FileOrganizePreviewConfirm aForm_FileOrganizePreviewConfirm = new Form_FileOrganizePreviewConfirm(arrBeforeAndAfter))
+            {
+                if (DialogResult.Yes != aForm_FileOrganizePreviewConfirm.ShowDialog()) return;
+            }
 
             Directory.CreateDirectory(newFolder);
             foreach (string strEach in arrBeforeAndAfter)
