@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -7,31 +8,17 @@ namespace App_RelocateJpg.Tests
 {
     public class Test_Class_JpgGps
     {
-        static Class_JpgGps Read(string aName)
+        [Theory]
+        [InlineData("mm.jpg", "N 35.653", "E 139.746", "2009-12-31 12:34:56", 10)] // Motorola byte order
+        [InlineData("ii.jpg", "S 33.857", "W 070.669", "2010-06-15 08:15:30", 5)]  // Intel byte order
+        public void ReadsGpsInEitherByteOrder(string aName, string aLatitude, string aLongitude, string aDateTime, int aAltitude)
         {
             Class_JpgGps aClass_JpgGps = new Class_JpgGps(new FileInfo(Path.Combine(Folder(aName).FullName, aName)));
             Assert.True(aClass_JpgGps.FindGps());
-            return aClass_JpgGps;
-        }
-
-        [Fact]
-        public void ReadsMotorolaByteOrder()
-        {
-            Class_JpgGps aClass_JpgGps = Read("mm.jpg");
-            Assert.Equal("N 35.653", aClass_JpgGps.LatitudeSort);
-            Assert.Equal("E 139.746", aClass_JpgGps.LongitudeSort);
-            Assert.Equal("2009-12-31 12:34:56", aClass_JpgGps.DateTimeSort);
-            Assert.Equal(10, aClass_JpgGps.Altitude);
-        }
-
-        [Fact]
-        public void ReadsIntelByteOrderWithAltitude()
-        {
-            Class_JpgGps aClass_JpgGps = Read("ii.jpg");
-            Assert.Equal("S 33.857", aClass_JpgGps.LatitudeSort);
-            Assert.Equal("W 070.669", aClass_JpgGps.LongitudeSort);
-            Assert.Equal("2010-06-15 08:15:30", aClass_JpgGps.DateTimeSort);
-            Assert.Equal(5, aClass_JpgGps.Altitude);
+            Assert.Equal(aLatitude, aClass_JpgGps.LatitudeSort);
+            Assert.Equal(aLongitude, aClass_JpgGps.LongitudeSort);
+            Assert.Equal(aDateTime, aClass_JpgGps.DateTimeSort);
+            Assert.Equal(aAltitude, aClass_JpgGps.Altitude);
         }
 
         [Fact]
@@ -47,15 +34,16 @@ namespace App_RelocateJpg.Tests
             {
                 Call(aForm_JpgGrid, "ListFolder", Folder("mm.jpg", "ii.jpg", "nogps.jpg").FullName);
 
-                DataGridView aDataGridView = Find<DataGridView>(aForm_JpgGrid, "m_dataGridView");
-                Assert.Equal(2, aDataGridView.Rows.Count);
-                foreach (DataGridViewRow aRow in aDataGridView.Rows)
+                List<string> arrRow = new List<string>();
+                foreach (DataGridViewRow aRow in Find<DataGridView>(aForm_JpgGrid, "m_dataGridView").Rows)
                 {
-                    if ((string)aRow.Cells[0].Value != "mm.jpg") continue;
-                    Assert.Equal(new object[] { "mm.jpg", "2009-12-31", "12:34:56", "N 35.653", "E 139.746" },
-                                 new object[] { aRow.Cells[0].Value, aRow.Cells[1].Value, aRow.Cells[2].Value, aRow.Cells[3].Value, aRow.Cells[4].Value });
+                    string strRow = string.Empty;
+                    foreach (DataGridViewCell aCell in aRow.Cells) strRow += aCell.Value + "|";
+                    arrRow.Add(strRow);
                 }
-                Assert.Contains("ii.jpg", new object[] { aDataGridView.Rows[0].Cells[0].Value, aDataGridView.Rows[1].Cells[0].Value });
+                arrRow.Sort();
+                Assert.Equal(new[] { "ii.jpg|2010-06-15|08:15:30|S 33.857|W 070.669|",
+                                     "mm.jpg|2009-12-31|12:34:56|N 35.653|E 139.746|" }, arrRow);
             }
         }
     }

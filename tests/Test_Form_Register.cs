@@ -22,7 +22,7 @@ namespace App_RelocateJpg.Tests
                     Find<TextBox>(aForm_Register, "m_textBox_Encoded_" + i).Text = "0123456789";
                 }
                 Assert.Equal(new[] { "Invalid Key" },
-                             Answering(Find<Button>(aForm_Register, "m_button_OK").PerformClick, Press("none")));
+                             Answering(Find<Button>(aForm_Register, "m_button_OK").PerformClick, form => form.Close()));
                 Assert.False(aClass_NoAdmin.IsRegistered());
             }
         }
