@@ -1160,10 +1160,9 @@ namespace App_RelocateJpg {
         {
             this.Text = m_Class_NoAdmin.ProductName;
 
-            string aStartFolder = m_Class_NoAdmin.StartFolder;
-            if (aStartFolder.Length > 0 && Directory.Exists(aStartFolder))
+            if (Directory.Exists(m_Class_NoAdmin.StartFolder))
             {
-                ListFolder(aStartFolder);
+                ListFolder(m_Class_NoAdmin.StartFolder);
             }
         }
 
