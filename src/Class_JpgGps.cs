@@ -406,7 +406,7 @@ namespace App_RelocateJpg
 			Int32FromOffset16( theOffsetToTaggedCount ); // tag count, unused
 			int offsetToTag = theOffsetToTaggedCount + kLengthOfTag;
 
-			bool hasAltitude = IsEqualByteYofZ( 2, offsetToTag + kOffsetTagToValue + 1, 0, 1 ); // Altitude (GPSVersionID: single bytes in file order)
+			bool hasAltitude = IsEqualByteYofZ( 6, offsetToTag + 5 * kLengthEachTagged, 1, 2 ) || IsEqualByteYofZ( 6, offsetToTag + 6 * kLengthEachTagged, 1, 2 ); // Altitude tag, if any, follows Longitude (after AltitudeRef, if any)
 			offsetToTag += kLengthEachTagged;
 			m_NorthSouthLatitude = StringFromOffset( offsetToTag + kOffsetTagToValue, 1 ); // North-South
 			offsetToTag += kLengthEachTagged;

@@ -11,6 +11,8 @@ namespace App_RelocateJpg.Tests
         [Theory]
         [InlineData("mm.jpg", "N 35.653", "E 139.746", "2009-12-31 12:34:56", 10)] // Motorola byte order
         [InlineData("ii.jpg", "S 33.857", "W 070.669", "2010-06-15 08:15:30", 5)]  // Intel byte order
+        [InlineData("v23alt.jpg", "N 48.858", "E 002.294", "2011-02-03 21:43:05", 33)]   // GPSVersionID 2.3, with AltitudeRef and Altitude
+        [InlineData("v22noalt.jpg", "S 22.951", "W 043.210", "2012-07-04 17:28:39", 0)]  // GPSVersionID 2.2, no Altitude
         public void ReadsGpsInEitherByteOrder(string aName, string aLatitude, string aLongitude, string aDateTime, int aAltitude)
         {
             Class_JpgGps aClass_JpgGps = new Class_JpgGps(new FileInfo(Path.Combine(Folder(aName).FullName, aName)));
