@@ -211,8 +211,8 @@ namespace App_RelocateJpg {
 
 			}
 
-		    // Zero indicates result is not convergent
-		    if(iterLimit==0) return 0; 
+		    // NaN indicates result is not convergent
+		    if(iterLimit==0) return double.NaN; 
 
 		    double uSq = cosSqAlpha * kAx;
 		    double A = 1 + uSq/16384 * (4096 + uSq*(-768 + uSq*(320 - 175*uSq)));

@@ -9,9 +9,9 @@ namespace App_RelocateJpg
 	{
 		public Class_JpgGps( FileInfo aFileInfo )
 		{
+			m_NonceDate = new DateTime( 1900, 1, 1, 1, 1, 1 );
 			Initialize( );
 			m_FileInfo = aFileInfo;
-			m_NonceDate = new DateTime( 1900, 1, 1, 1, 1, 1 );
 		}
 		private string StringFromOffset( int aOffset, int aLength )
 		{
@@ -258,7 +258,10 @@ namespace App_RelocateJpg
 
 			CalcGps( );
 			m_FileStream.Close( );
-			IsNonsenseRemoved( );
+			while ( !IsNonsenseRemoved( ) )
+			{
+				// each pass zeroes one nonsense value, until none is left
+			}
 			return true;
 		}
 		private bool IsNonsenseRemoved( )
@@ -283,7 +286,7 @@ namespace App_RelocateJpg
 				m_Longitude_Degrees = 0.0;
 				return false;
 			}
-			if ( m_Latitude_Minutes > 59.0 )
+			if ( m_Latitude_Minutes >= 60.0 )
 			{
 				m_Latitude_Minutes = 0.0;
 				return false;
@@ -293,7 +296,7 @@ namespace App_RelocateJpg
 				m_Latitude_Minutes = 0.0;
 				return false;
 			}
-			if ( m_Longitude_Minutes > 59.0 )
+			if ( m_Longitude_Minutes >= 60.0 )
 			{
 				m_Longitude_Minutes = 0.0;
 				return false;
@@ -303,7 +306,7 @@ namespace App_RelocateJpg
 				m_Longitude_Minutes = 0.0;
 				return false;
 			}
-			if ( m_Latitude_Seconds > 59.0 )
+			if ( m_Latitude_Seconds >= 60.0 )
 			{
 				m_Latitude_Seconds = 0.0;
 				return false;
@@ -313,7 +316,7 @@ namespace App_RelocateJpg
 				m_Latitude_Seconds = 0.0;
 				return false;
 			}
-			if ( m_Longitude_Seconds > 59.0 )
+			if ( m_Longitude_Seconds >= 60.0 )
 			{
 				m_Longitude_Seconds = 0.0;
 				return false;

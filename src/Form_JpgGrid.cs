@@ -568,6 +568,10 @@ namespace App_RelocateJpg {
             catch(Exception)
             {
             }
+            if (rk2 != null)
+            {
+                rk2.Close();
+            }
             if (rk1 == null)
             {
                 m_IsInstalled = false;
@@ -582,6 +586,7 @@ namespace App_RelocateJpg {
             {
 
             }
+            rk1.Close();
             if (m_RegistryKey_Product == null)
             {
                 m_IsInstalled = false;
@@ -757,7 +762,7 @@ namespace App_RelocateJpg {
             byte[] bVals = null;
             try
             {
-                bVals = Encoding.ASCII.GetBytes(aStringValue.ToCharArray());
+                bVals = Encoding.UTF8.GetBytes(aStringValue.ToCharArray());
             }
             catch (Exception)
             {
@@ -789,16 +794,15 @@ namespace App_RelocateJpg {
             }
             //'Stop as soon as there's a 0 character; original string probably made with strdup.
 
-            StringBuilder rsb = new StringBuilder();
-            for (int x = 0; x < gbVals.Length; x++)
+            int x = 0;
+            for (; x < gbVals.Length; x++)
             {
                 if (gbVals[x] == 0) 
                 {
                     break;
                 }
-                rsb.Append((char)gbVals[x]);
             }
-            return rsb.ToString();
+            return Encoding.UTF8.GetString(gbVals, 0, x);
         }
 
         public DateTime VersionDate

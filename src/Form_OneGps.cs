@@ -53,6 +53,7 @@ namespace App_RelocateJpg
 				{
 					components.Dispose();
 				}
+				m_openFileDialog.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -371,6 +372,7 @@ namespace App_RelocateJpg
 
 		private void OnBrowseForFile (object sender, System.EventArgs e)
 		{
+			m_openFileDialog.Dispose();
 			m_openFileDialog = new OpenFileDialog();
 			m_openFileDialog.InitialDirectory = @"c:\d\pr\gpstest\";
 			m_openFileDialog.Filter = "jpg files (*.jpg)|*.jpg|All files (*.*)|*.*" ;

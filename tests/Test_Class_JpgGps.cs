@@ -13,6 +13,7 @@ namespace App_RelocateJpg.Tests
         [InlineData("ii.jpg", "S 33.857", "W 070.669", "2010-06-15 08:15:30", 5)]  // Intel byte order
         [InlineData("v23alt.jpg", "N 48.858", "E 002.294", "2011-02-03 21:43:05", 33)]   // GPSVersionID 2.3, with AltitudeRef and Altitude
         [InlineData("v22noalt.jpg", "S 22.951", "W 043.210", "2012-07-04 17:28:39", 0)]  // GPSVersionID 2.2, no Altitude
+        [InlineData("nonsense.jpg", "N 00.017", "E 139.746", "2013-05-06 00:10:20", 10)] // 95 0 59.5 N and 25:10:20: each nonsense value zeroed, 59.5 seconds kept
         public void ReadsGpsInEitherByteOrder(string aName, string aLatitude, string aLongitude, string aDateTime, int aAltitude)
         {
             Class_JpgGps aClass_JpgGps = new Class_JpgGps(new FileInfo(Path.Combine(Folder(aName).FullName, aName)));
@@ -26,7 +27,9 @@ namespace App_RelocateJpg.Tests
         [Fact]
         public void FindGpsIsFalseWithoutGps()
         {
-            Assert.False(new Class_JpgGps(new FileInfo(Path.Combine(Folder("nogps.jpg").FullName, "nogps.jpg"))).FindGps());
+            Class_JpgGps aClass_JpgGps = new Class_JpgGps(new FileInfo(Path.Combine(Folder("nogps.jpg").FullName, "nogps.jpg")));
+            Assert.False(aClass_JpgGps.FindGps());
+            Assert.True(aClass_JpgGps.NoDateFound);
         }
 
         [Fact]
