@@ -79,7 +79,7 @@ namespace App_RelocateJpg
 		private double CalcTiffRationalValue( int aOffset )
 		{
 			int theNumerator = Int32FromOffset( aOffset );
-			int theDenominator = Int32FromOffset( aOffset + 4 );
+			int theDenominator = Int32FromOffset( aOffset + kBytesPerInt );
 			if ( theDenominator == 0 )
 			{
 				return 0.0;
@@ -88,16 +88,14 @@ namespace App_RelocateJpg
 			{
 				return 1.0;
 			}
-			double theQuotient = ( double )theNumerator;
+			double theQuotient = theNumerator;
 			if ( theDenominator == 1 )
 			{
 				return theQuotient;
 			}
 			else
 			{
-				double theDivisor = ( double )theDenominator;
-				double theResult = theQuotient / theDivisor;
-				return theResult;
+				return theQuotient / theDenominator;
 			}
 		}
 		private void Initialize( )
@@ -123,8 +121,8 @@ namespace App_RelocateJpg
 		private void ReadForExif( )
 		{
 			m_FileStream = m_FileInfo.OpenRead( );
-			int theLongFar = kBytesToRead + 565; // buffer holds read plus future
-			m_Bytes = new byte[ theLongFar ]; // implict zero
+			int theBufferLength = kBytesToRead + kBytesToParseGPS; // buffer holds read plus future
+			m_Bytes = new byte[ theBufferLength ]; // implict zero
 			m_BytesInBuffer = m_FileStream.Read( m_Bytes, 0, kBytesToRead );
 			m_BytesRead += m_BytesInBuffer;
 		}
@@ -136,15 +134,15 @@ namespace App_RelocateJpg
 				return false; // file-read never touch "future bytes" that _would_ have _refreshed_ into the buffer
 			}
 
-			int theLongfar = ( kBytesToParseGPS - theBytesFromStarGPS );
-			if ( theLongfar < 1 )
+			int theBytesMissing = ( kBytesToParseGPS - theBytesFromStarGPS );
+			if ( theBytesMissing < 1 )
 			{
 				return true; // buffer has all bytes to parse ahead
 			}
 
-			int theSmallFar = m_FileStream.Read( m_Bytes, m_BytesInBuffer, theLongfar );
-			m_BytesInBuffer += theSmallFar;
-			m_BytesRead += theSmallFar;
+			int theBytesAdded = m_FileStream.Read( m_Bytes, m_BytesInBuffer, theBytesMissing );
+			m_BytesInBuffer += theBytesAdded;
+			m_BytesRead += theBytesAdded;
 
 			return true;
 		}
@@ -163,8 +161,8 @@ namespace App_RelocateJpg
 				return;
 			}
 
-			int theLongFar = kBytesToRead + 565; // buffer holds read plus future
-			m_Bytes = new byte[ theLongFar ]; // intialize it to zeros
+			int theBufferLength = kBytesToRead + kBytesToParseGPS; // buffer holds read plus future
+			m_Bytes = new byte[ theBufferLength ]; // intialize it to zeros
 			while ( m_BytesRead < m_Offset_StartFileToGPS )
 			{
 				m_BytesInBuffer = m_FileStream.Read( m_Bytes, 0, kBytesToRead );
@@ -215,7 +213,7 @@ namespace App_RelocateJpg
 
 			int theOffsetToTaggedCount = m_Offset_Exif + kOffsetExifToTagCount;
 			int theTagCount = Int32FromOffset16( theOffsetToTaggedCount );
-			int offsetToFirstTaggedFirstCharacter = theOffsetToTaggedCount + 2;
+			int offsetToFirstTaggedFirstCharacter = theOffsetToTaggedCount + kLengthOfTag;
 
 			for ( int theIndex = 0 ; theIndex < theTagCount ; theIndex++ )
 			{
@@ -422,32 +420,32 @@ namespace App_RelocateJpg
 			int theOffsetToValues = theOffset_OfValueLatitude + m_Offset_Exif - Offset_StartFileToStartBuffer( );
 
 			m_Latitude_Degrees = CalcTiffRationalValue( theOffsetToValues );
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Latitude_Minutes = CalcTiffRationalValue( theOffsetToValues );
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Latitude_Seconds = CalcTiffRationalValue( theOffsetToValues );
 
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Longitude_Degrees = CalcTiffRationalValue( theOffsetToValues );
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Longitude_Minutes = CalcTiffRationalValue( theOffsetToValues );
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Longitude_Seconds = CalcTiffRationalValue( theOffsetToValues );
 
 			if ( hasAltitude )
 			{
-				theOffsetToValues += 8;
+				theOffsetToValues += kBytesPerRationalValue;
 				m_Altitude = ( int ) CalcTiffRationalValue( theOffsetToValues );
 			}
 
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Time_Hours = ( int ) CalcTiffRationalValue( theOffsetToValues );
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Time_Minutes = ( int ) CalcTiffRationalValue( theOffsetToValues );
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_Time_Seconds = ( int ) CalcTiffRationalValue( theOffsetToValues );
 
-			theOffsetToValues += 8;
+			theOffsetToValues += kBytesPerRationalValue;
 			m_DateTime_Gps = m_NonceDate; // initialize to default e.g. "1900-01-01"
 			if ( theOffset_OfValueDate == 0 )
 			{
