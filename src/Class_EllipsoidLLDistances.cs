@@ -29,16 +29,16 @@ namespace App_RelocateJpg {
 			string aLat_DString, string aLat_MString, string aLat_SString, 
 			string aLon_DString, string aLon_MString, string aLon_SString, bool isSouth, bool isWest) {
 				//
-				double	f_Lat_DString = ParseDoubleStripSign( aLat_DString );
-				double	f_Lat_MString = ParseDoubleStripSign( aLat_MString );
-				double	f_Lat_SString = ParseDoubleStripSign( aLat_SString );
+				double	f_Lat_Degrees = ParseDoubleStripSign( aLat_DString );
+				double	f_Lat_Minutes = ParseDoubleStripSign( aLat_MString );
+				double	f_Lat_Seconds = ParseDoubleStripSign( aLat_SString );
 				//
-				double	f_Lon_DString = ParseDoubleStripSign( aLon_DString );
-				double	f_Lon_MString = ParseDoubleStripSign( aLon_MString );
-				double	f_Lon_SString = ParseDoubleStripSign( aLon_SString );
+				double	f_Lon_Degrees = ParseDoubleStripSign( aLon_DString );
+				double	f_Lon_Minutes = ParseDoubleStripSign( aLon_MString );
+				double	f_Lon_Seconds = ParseDoubleStripSign( aLon_SString );
 				// The sign is determined by isWest and isSouth only
-				                     m_Lat_Center = GeoRadians( f_Lat_DString, f_Lat_MString, f_Lat_SString );
-				                     m_Lon_Center = GeoRadians( f_Lon_DString, f_Lon_MString, f_Lon_SString );
+				                     m_Lat_Center = GeoRadians( f_Lat_Degrees, f_Lat_Minutes, f_Lat_Seconds );
+				                     m_Lon_Center = GeoRadians( f_Lon_Degrees, f_Lon_Minutes, f_Lon_Seconds );
 				if( isWest ) { m_Lon_Center = 0 - m_Lon_Center; }
 				if( isSouth ) { m_Lat_Center = 0 - m_Lat_Center; }
 				// Range defaults to zero.
@@ -205,22 +205,21 @@ namespace App_RelocateJpg {
 				}
 				// Equatorial line: cosSqAlpha is zero
 				if( double.IsNaN(cos2SigmaM) ) cos2SigmaM = 0;
-				double Class_C = kFlattening/16*cosSqAlpha*(4 + kFlattening*(4 - 3*cosSqAlpha));
+				double C = kFlattening/16*cosSqAlpha*(4 + kFlattening*(4 - 3*cosSqAlpha));
 				Lambda_Prime = Lambda;
-				Lambda = distPL + (1-Class_C) * kFlattening * sinAlpha * (sigma + Class_C*sinSigma*(cos2SigmaM + Class_C*cosSigma*(-1 + 2*cos2SigmaM*cos2SigmaM)) ) ;
+				Lambda = distPL + (1-C) * kFlattening * sinAlpha * (sigma + C*sinSigma*(cos2SigmaM + C*cosSigma*(-1 + 2*cos2SigmaM*cos2SigmaM)) ) ;
 
 			}
 
 		    // NaN indicates result is not convergent
 		    if(iterLimit==0) return double.NaN; 
 
-		    double uSq = cosSqAlpha * kAx;
+		    double uSq = cosSqAlpha * kSecondEccentricitySquared;
 		    double A = 1 + uSq/16384 * (4096 + uSq*(-768 + uSq*(320 - 175*uSq)));
 		    double B = uSq/1024* (256 + uSq*(-128 + uSq*(74 - 47*uSq)));
 			double deltaSigma = B * sinSigma * (cos2SigmaM + B / 4 * (cosSigma*(-1 + 2*cos2SigmaM*cos2SigmaM) - B / 6 * cos2SigmaM * (-3 + 4*sinSigma*sinSigma) * (-3 + 4*cos2SigmaM*cos2SigmaM)));
-			var radConversion = kSemiMinorAxis * A * (sigma - deltaSigma);
-			var distance = radConversion / 1000d;
-			return distance;
+			var distanceMeters = kSemiMinorAxis * A * (sigma - deltaSigma);
+			return distanceMeters / 1000d;
 		}
 		#endregion
 
@@ -312,19 +311,19 @@ namespace App_RelocateJpg {
 			string aLat_DString, string aLat_MString, string aLat_SString, 
 			string aLon_DString, string aLon_MString, string aLon_SString, bool isSouth, bool isWest) {
 			//
-			double	f_Lat_DString = ParseDoubleStripSign( aLat_DString );
-			double	f_Lat_MString = ParseDoubleStripSign( aLat_MString );
-			double	f_Lat_SString = ParseDoubleStripSign( aLat_SString );
+			double	f_Lat_Degrees = ParseDoubleStripSign( aLat_DString );
+			double	f_Lat_Minutes = ParseDoubleStripSign( aLat_MString );
+			double	f_Lat_Seconds = ParseDoubleStripSign( aLat_SString );
 			//
-			double	f_Lon_DString = ParseDoubleStripSign( aLon_DString );
-			double	f_Lon_MString = ParseDoubleStripSign( aLon_MString );
-			double	f_Lon_SString = ParseDoubleStripSign( aLon_SString );
+			double	f_Lon_Degrees = ParseDoubleStripSign( aLon_DString );
+			double	f_Lon_Minutes = ParseDoubleStripSign( aLon_MString );
+			double	f_Lon_Seconds = ParseDoubleStripSign( aLon_SString );
 
 			// 度、分、秒をラジアンに変換
 			double f_Latitude = 0;
 			double f_Longitude = 0;
-			             f_Latitude = GeoRadians( f_Lat_DString, f_Lat_MString, f_Lat_SString );
-			             f_Longitude = GeoRadians( f_Lon_DString, f_Lon_MString, f_Lon_SString );
+			             f_Latitude = GeoRadians( f_Lat_Degrees, f_Lat_Minutes, f_Lat_Seconds );
+			             f_Longitude = GeoRadians( f_Lon_Degrees, f_Lon_Minutes, f_Lon_Seconds );
 			if( isWest ) f_Longitude = 0 - f_Longitude;
 			if( isSouth ) f_Latitude = 0 - f_Latitude;
 			// Reset the range to zero.
@@ -395,13 +394,13 @@ namespace App_RelocateJpg {
 		const double kSemiMajorAxisSquared  = 40680631590769;
 		const double kSemiMinorAxis         = 6356752.31420;
 		const double kSemiMinorAxisSquared  = 40408299984087.05552164002756;
-		const double kAx	                = 0.0067394967565868820653009014454221;
+		const double kSecondEccentricitySquared = 0.0067394967565868820653009014454221;
 		const double kFlattening            = 0.003352810671830975333;
 		const double kOneMinusFlattening    = 0.996647189328169;
 
 		#endregion
 
-		#region - Private Constants -=【Private Constants】=-
+		#region - Private Fields -=【Private Fields】=-
 
 		// Latitude, Longitude in radians
 		private double m_Lat_Center;
