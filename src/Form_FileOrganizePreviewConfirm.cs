@@ -242,7 +242,7 @@ namespace App_RelocateJpg {
 			while(enumerator.MoveNext()) {
 				string strEach = (string)enumerator.Current;
 				string [] BeforeAndAfter = strEach.Split(m_Delimiter);
-				if(BeforeAndAfter.Length >= 2 && BeforeAndAfter.Length <= 2)
+				if(BeforeAndAfter.Length == 2)
 					m_dataGridView.Rows.Add(BeforeAndAfter);
 			}
 		}

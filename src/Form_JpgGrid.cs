@@ -848,12 +848,12 @@ namespace App_RelocateJpg {
             const int kDateComponents = 6;
             string[] subStrings = new string[kDateComponents] { @"yy", @"mm", @"dd", @"HH", @"mm", @"ss" };
             int[] subInts = new int[kDateComponents] { 0, 0, 0, 0, 0, 0 };
-            int I = 0;
+            int offset = 0;
 
             // Parse subStrings from aString
             for (int x = 0; x < subStrings.Length; x++)
             {
-                subStrings[x] = aString.Substring(I, 2);
+                subStrings[x] = aString.Substring(offset, 2);
                 try
                 {
                     subInts[x] = Int32.Parse(subStrings[x]);
@@ -862,7 +862,7 @@ namespace App_RelocateJpg {
                 {
                     return false;
                 }
-                I += 2;
+                offset += 2;
             }
 
             // Reassemble subInts into DateTime

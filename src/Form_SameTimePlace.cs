@@ -83,8 +83,7 @@ namespace App_RelocateJpg
 
             
 
-            int intMiles = (int)m_numericUpDown_RangeMiles.Value;
-            m_Class_EllipsoidLLDistances.Range_Miles = intMiles;
+            m_Class_EllipsoidLLDistances.Range_Miles = (int)m_numericUpDown_RangeMiles.Value;
 
 
             SearchFolder_Places(m_DirectoryInfo);
@@ -116,9 +115,7 @@ namespace App_RelocateJpg
             int intHours = (int)m_numericUpDown_Hours.Value;
             int intMinutes = (int)m_numericUpDown_Minutes.Value;
 
-            TimeSpan aTimeSpan = new TimeSpan( intDays, intHours, intMinutes, 0 );
-
-            return aTimeSpan;
+            return new TimeSpan( intDays, intHours, intMinutes, 0 );
         }
 
         bool IsWithinTimeRange(DateTime aDateTime, TimeSpan aTimeSpan)
